@@ -1527,6 +1527,7 @@ namespace CleanMOCache
 			this.additives_checkedlistbox.Name = "additives_checkedlistbox";
 			this.additives_checkedlistbox.Size = new System.Drawing.Size(368, 212);
 			this.additives_checkedlistbox.TabIndex = 1;
+			this.additives_checkedlistbox.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.additives_checkedlistbox_ItemCheck);
 			// 
 			// OptionsPage
 			// 

@@ -153,6 +153,7 @@ namespace CleanMOCache
 			Seed = (int)System.DateTime.Now.Ticks;
 			random = new Random(Seed);
 
+			CreateFirstRunKeys();
 			SetCleaningOptions();
 			// Opera options are only loaded when Opera has not been disabled.
 			if (OperaDisabled == false)
@@ -187,6 +188,8 @@ namespace CleanMOCache
 			}
 
 			AdditivesTabSelected();
+			ReadProfiles(mozilla_profiles_listbox, "Mozilla");
+			ReadProfiles(firefox_profiles_listbox, "Firefox");
 			
 			// GetCommandLineArgs puts the executable path at index 0, so the first real argument
 			// is args[1].

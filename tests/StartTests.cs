@@ -1,0 +1,130 @@
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using Xunit;
+
+public class StartTests : ProgramTest
+{
+	[Fact]
+	public void FirstStartShowsTheTabsTrayAndNoticeOnceAndMakesTheKeys()
+	{
+		Start();
+
+		Assert.True(Window.Visible);
+		Assert.Equal(new[] { "Status", "Mozilla / Netscape", "Firefox", "Opera", "Windows", "Additives", "Options", "About" },
+			Get<TabControl>("tabControl1").TabPages.Cast<TabPage>().Select(page => page.Text.Trim()).ToArray());
+		Assert.True(Get<NotifyIcon>("m_notifyicon").Visible);
+		Assert.Equal(6, Get<ContextMenu>("m_menu").MenuItems.Count);
+		Assert.Equal(1, NoticesShown);
+		foreach (string key in new[] { "Mozilla", "Firefox", "Mozilla Profiles", "Firefox Profiles" })
+			Assert.NotNull(Registry.CurrentUser.OpenSubKey(Program + "\\" + key));
+		Assert.Equal(0, GetValue(Program + "\\Options", "First Run"));
+
+		Restart();
+		Assert.Equal(1, NoticesShown);
+	}
+
+	[Fact]
+	public void WithoutTheAppDataFolderTheProgramQuits()
+	{
+		SetValue("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "AppData", WindowsPath("missing"));
+		try
+		{
+			Start();
+			Assert.False(Window.Visible);
+		}
+		finally
+		{
+			SetValue("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "AppData", WindowsPath("AppData"));
+		}
+	}
+
+	[Fact]
+	public void OptionsSetOnThePagesAreThereAfterARestart()
+	{
+		Start();
+		Check("clean_temp_checkbox");
+		Check("ms_excel_checkbox");
+		Check("windows_shutdown_checkbox");
+		Check("hide_to_tray_checkbox");
+		Check("create_logs_checkbox");
+		Check("secure_wiping_checkbox");
+		Check("dod_radiobutton");
+		Check("blue_scheme_radiobutton");
+		Check("clean_opera_cookies_checkbox");
+		Get<NumericUpDown>("firefox_delay_numericupdown").Value = 12;
+		Get<ComboBox>("stealth_letter_combobox").SelectedItem = 'K';
+
+		Restart();
+
+		foreach (string box in new[] { "clean_temp_checkbox", "ms_excel_checkbox", "windows_shutdown_checkbox", "hide_to_tray_checkbox", "create_logs_checkbox", "secure_wiping_checkbox", "dod_radiobutton", "blue_scheme_radiobutton" })
+			Assert.True(IsChecked(box), box);
+		Assert.False(IsChecked("clean_recent_checkbox"));
+		Assert.True((bool)Get<object>("HideToTray") && (bool)Get<object>("CreateLogFiles") && (bool)Get<object>("SecureWiping"));
+		Assert.Equal("DoD", Get<string>("SecureWipingScheme"));
+		Assert.Equal(12, Get<NumericUpDown>("firefox_delay_numericupdown").Value);
+		Assert.Equal("K", Get<ComboBox>("stealth_letter_combobox").Text);
+		Assert.Equal(3, GetValue(Program + "\\Options", "Secure Wiping"));
+		Assert.Equal(Color.LightSkyBlue, Get<TabPage>("OptionsPage").BackColor);
+		Assert.Equal(1, GetValue(Program + "\\Options", "Clean Opera Cookies"));
+
+		Check("secure_wiping_checkbox", false);
+		Assert.False(Get<RadioButton>("dod_radiobutton").Enabled);
+		Assert.Equal(0, GetValue(Program + "\\Options", "Secure Wiping"));
+	}
+
+	[Fact]
+	public void RunAtWindowsStartupPutsTheShortcutWithTheChosenArgument()
+	{
+		Start();
+		string shortcut = WindowsPath("Startup/CleanMOCache.lnk");
+		Check("run_at_windows_start_checkbox");
+		Assert.True(Get<RadioButton>("clean_at_startup_then_exit_radiobutton").Enabled);
+		Check("clean_at_startup_then_exit_radiobutton");
+		Assert.Contains("Arguments=CLEANTHENEXIT", File.ReadAllLines(shortcut));
+		Assert.Contains("TargetPath=" + Application.ExecutablePath, File.ReadAllLines(shortcut));
+
+		Check("clean_at_startup_radiobutton");
+		Assert.Contains("Arguments=clean", File.ReadAllLines(shortcut));
+		Assert.True((bool)Get<object>("CleanAtStartup"));
+
+		Check("run_at_windows_start_checkbox", false);
+		Assert.False(File.Exists(shortcut));
+		Assert.False(Get<RadioButton>("clean_at_startup_radiobutton").Enabled);
+	}
+
+	[Fact]
+	public void StealthModeHidesTheTrayIconAndTheHotKeyBringsTheWindowBack()
+	{
+		Start();
+		Get<ComboBox>("stealth_letter_combobox").SelectedItem = 'Q';
+		Check("stealth_mode_checkbox");
+		Assert.False(Get<NotifyIcon>("m_notifyicon").Visible);
+		Assert.True((bool)Get<object>("hotKeySet"));
+
+		Click("hide_button");
+		Assert.False(Window.Visible);
+		Call("WndProc", Message.Create(Window.Handle, 0x0312, System.IntPtr.Zero, System.IntPtr.Zero));
+		Assert.True(Window.Visible);
+
+		Check("stealth_mode_checkbox", false);
+		Assert.True(Get<NotifyIcon>("m_notifyicon").Visible);
+		Assert.False((bool)Get<object>("hotKeySet"));
+	}
+
+	[Fact]
+	public void MinimizeToTrayAtStartupHidesTheWindowOnTheFirstActivationOnly()
+	{
+		SetValue(Program + "\\Options", "Minimize to Tray at Startup", 1);
+		Start();
+		Call("MinimizeOnStartup", Window, System.EventArgs.Empty);
+		Assert.False(Window.Visible);
+		Assert.True((bool)Get<object>("Minimized"));
+
+		Window.Show();
+		Call("MinimizeOnStartup", Window, System.EventArgs.Empty);
+		Assert.True(Window.Visible);
+	}
+}
