@@ -1259,13 +1259,22 @@ namespace CleanMOCache
 		}
 
 		/// <summary>
-		/// Opens a page or a file (a log, an additive) in the program the user has for it.
+		/// Opens a page or a file (a log, an additive) in the program the user has for it: through
+		/// Windows' file associations, or elsewhere through the desktop's xdg-open, which gets the
+		/// path with slashes.
 		/// </summary>
 		private void OpenWithUserProgram(string FileName)
 		{
 			try
 			{
-				Process.Start(FileName);
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+				{
+					Process.Start("xdg-open", "\"" + FileName.Replace('\\', '/') + "\"");
+				}
+				else
+				{
+					Process.Start(FileName);
+				}
 			}
 			catch (Exception Error)
 			{

@@ -40,6 +40,10 @@ public abstract class ProgramTest : IDisposable
 			if (line.Contains("="))
 				Environment.SetEnvironmentVariable(line.Substring(0, line.IndexOf('=')), line.Substring(line.IndexOf('=') + 1));
 		Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(root, "share"));
+		Directory.CreateDirectory(Path.Combine(Environment.GetEnvironmentVariable("HOME"), "Desktop"));
+		File.WriteAllText(Path.Combine(root, "xdg-open"), "#!/bin/sh\necho \"$1\" >> " + Path.Combine(root, "opened.txt") + "\n");
+		Run("chmod", "+x " + Path.Combine(root, "xdg-open"));
+		Environment.SetEnvironmentVariable("PATH", root + ":" + Environment.GetEnvironmentVariable("PATH"));
 		return root;
 	}
 
@@ -54,7 +58,9 @@ public abstract class ProgramTest : IDisposable
 	protected ProgramTest()
 	{
 		Registry.CurrentUser.DeleteSubKeyTree("Software\\PrisaFen", false);
-		Registry.CurrentUser.DeleteSubKeyTree("Software\\Test", false);
+		foreach (string key in new[] { "Test", "Microsoft\\Office", "Microsoft\\MediaPlayer", "Microsoft\\Search Assistant", "Microsoft\\Windows\\CurrentVersion\\Applets", "Microsoft\\Windows\\CurrentVersion\\Explorer\\RunMRU", "Microsoft\\Windows\\CurrentVersion\\Explorer\\ComDlg32", "Microsoft\\Windows\\CurrentVersion\\Explorer\\RecentDocs" })
+			Registry.CurrentUser.DeleteSubKeyTree("Software\\" + key, false);
+		File.Delete(WindowsPath("opened.txt"));
 		foreach (string folder in Directory.GetDirectories(Windows))
 			Directory.Delete(folder, true);
 		foreach (string folder in new[] { "AppData", "Recent", "Startup", "Temp", "Windows/Temp", "C/Temp", "share/Trash/files" })
@@ -81,6 +87,13 @@ public abstract class ProgramTest : IDisposable
 	protected static string WindowsPath(string relative)
 	{
 		return Path.Combine(Windows, relative);
+	}
+
+	/// <summary>What the user's program (xdg-open here) was asked to open.</summary>
+	protected static string[] Opened()
+	{
+		PumpUntil(() => File.Exists(WindowsPath("opened.txt")), 5);
+		return File.Exists(WindowsPath("opened.txt")) ? File.ReadAllLines(WindowsPath("opened.txt")) : new string[0];
 	}
 
 	protected static string MakeFile(string relative, string text = "secret data")
