@@ -17,12 +17,14 @@ namespace CleanMOCache
 	{
 		/// <summary>
 		/// The wipe count is saved first because it is only written here, not when the control
-		/// changes. The tray icon is disposed so it does not linger after exit.
+		/// changes. The tray icon is disposed so it does not linger after exit. Application.Exit
+		/// raises Closing, so HideToTray is turned off first or Form1_Closing would only hide.
 		/// </summary>
 		protected void Exit_Click(object sender, System.EventArgs e)
 		{
   			SetOptionValue("Number of Wiping Runs", (int)number_of_wipes_numericupdown.Value);
 			m_notifyicon.Dispose();
+			HideToTray = false;
 			Application.Exit();
 		}
 
@@ -98,6 +100,7 @@ namespace CleanMOCache
 				// The tray icon is disposed before exiting so it does not stay in the notification
 				// area after the process has gone.
 				m_notifyicon.Dispose();
+				HideToTray = false;
 				Application.Exit();
 			}
 

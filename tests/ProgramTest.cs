@@ -77,6 +77,9 @@ public abstract class ProgramTest : IDisposable
 		Watching.Clear();
 		if (Window != null)
 			Window.Dispose();
+		// A test that ran Application.Exit leaves a quit pending in the test host; it is taken
+		// here, not by the next test's first dialog.
+		Application.DoEvents();
 	}
 
 	protected static string InstallFolder

@@ -127,4 +127,19 @@ public class StartTests : ProgramTest
 		Call("MinimizeOnStartup", Window, System.EventArgs.Empty);
 		Assert.True(Window.Visible);
 	}
+
+	[Fact]
+	public void ExitSavesTheWipeCountAndQuitsEvenWhenClosingHidesToTheTray()
+	{
+		SetValue(Program + "\\Options", "Hide to Tray", 1);
+		Start();
+		Window.Close();
+		Assert.False(Window.IsDisposed);
+		Get<NumericUpDown>("number_of_wipes_numericupdown").Value = 7;
+
+		Click("exit_button");
+
+		Assert.True(Window.IsDisposed);
+		Assert.Equal(7, GetValue(Program + "\\Options", "Number of Wiping Runs"));
+	}
 }
