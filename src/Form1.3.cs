@@ -147,6 +147,7 @@ namespace CleanMOCache
 			{
 				m_notifyicon.Dispose();
 				Application.Exit();
+				return;
 			}
 
 

@@ -103,13 +103,6 @@ public class CompleteCleanupTests : ProgramTest
 		Assert.NotNull(Registry.CurrentUser.OpenSubKey(Wordpad));
 	}
 
-	/// <summary>Starts the program itself, as the Startup folder's shortcut does.</summary>
-	static Process StartProgram(string argument)
-	{
-		var start = new ProcessStartInfo("mono", "\"" + Path.Combine(InstallFolder, "CleanMOCache.exe") + "\" " + argument) { UseShellExecute = false };
-		return Process.Start(start);
-	}
-
 	[Fact]
 	public void StartedWithCleanThenExitItCleansTheWindowsStartPartsAndQuits()
 	{

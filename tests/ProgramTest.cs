@@ -55,6 +55,15 @@ public abstract class ProgramTest : IDisposable
 		return output;
 	}
 
+	/// <summary>Starts the program itself, as the Startup folder's shortcut does.</summary>
+	protected static Process StartProgram(string argument, string home = null)
+	{
+		var start = new ProcessStartInfo("mono", "\"" + Path.Combine(InstallFolder, "CleanMOCache.exe") + "\" " + argument) { UseShellExecute = false };
+		if (home != null)
+			start.EnvironmentVariables["HOME"] = home;
+		return Process.Start(start);
+	}
+
 	protected ProgramTest()
 	{
 		Registry.CurrentUser.DeleteSubKeyTree("Software\\PrisaFen", false);

@@ -27,18 +27,12 @@ public class StartTests : ProgramTest
 	}
 
 	[Fact]
-	public void WithoutTheAppDataFolderTheProgramQuits()
+	public void WithoutTheShellFoldersTheProgramQuits()
 	{
-		SetValue("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "AppData", WindowsPath("missing"));
-		try
-		{
-			Start();
-			Assert.False(Window.Visible);
-		}
-		finally
-		{
-			SetValue("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", "AppData", WindowsPath("AppData"));
-		}
+		string home = WindowsPath("EmptyHome");
+		Directory.CreateDirectory(home);
+
+		Assert.True(StartProgram("", home).WaitForExit(30000));
 	}
 
 	[Fact]
