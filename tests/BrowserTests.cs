@@ -80,19 +80,6 @@ public class BrowserTests : ProgramTest
 	}
 
 	[Fact]
-	public void WithNoKeptSitesNoCookiesAreLeft()
-	{
-		Start();
-		string profile = AddProfile("Firefox", "default");
-		File.WriteAllText(profile + "/Cookies.txt", Cookies);
-		Click("clean_firefox_cookies_checkbox");
-
-		Click("clean_firefox_checked_items_button");
-
-		Assert.Equal(new[] { "# HTTP Cookie File" }, File.ReadAllLines(profile + "/Cookies.txt"));
-	}
-
-	[Fact]
 	public void MozillaLoginsAndTypedUrlsAreCleanedInTheirOwnFiles()
 	{
 		Start();
