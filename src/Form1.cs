@@ -659,7 +659,6 @@ namespace CleanMOCache
 					Boxes[i].Checked = false;
 				}
 			}
-			CleanAtOperaShutdown = opera_close_checkbox.Checked;
 		}
 
 		private CheckBox[] OperaOptionBoxes()
@@ -1610,7 +1609,7 @@ namespace CleanMOCache
 				{
 					Options[i] = GetRegistryValue(ProgramRegistryKey + "\\" + BrowserName + "\\" + Profile + "\\Options", "Clean " + BrowserName + " " + ProfileOptionNames[i]) == 1;
 				}
-				CleanProfile(BrowserName, Profile, GetProfilePath(BrowserName, Profile), Options);
+				CleanProfile(BrowserName, Profile, Profiles.GetValue(Profile) as string, Options);
 			}
 			Profiles.Close();
 		}
@@ -2355,10 +2354,10 @@ namespace CleanMOCache
 			int Written = 0;
 			for (int Pass = 0; Pass < Passes && Result; Pass++)
 			{
-				string Pattern = WipePattern(Pass);
+				byte[] Pattern = WipePattern(Pass);
 				for (int i = 0; Pattern != null && i < Buffer.Length; i++)
 				{
-					Buffer[i] = Convert.ToByte(Pattern.Substring((i * 2) % Pattern.Length, 2), 16);
+					Buffer[i] = Pattern[i % Pattern.Length];
 				}
 				SetFilePointer(FileHandle, 0, 0, (int)FILE_BEGIN);
 				fixed (byte* BufferPointer = Buffer)
@@ -2381,23 +2380,36 @@ namespace CleanMOCache
 		}
 
 		/// <summary>
-		/// The bytes of one pass as hex, or null for random bytes.
+		/// The bytes that one pass repeats, or null for random bytes.
 		/// </summary>
-		private string WipePattern(int Pass)
+		private byte[] WipePattern(int Pass)
 		{
+			string Pattern = null;
 			if (SecureWipingScheme == "DoD" && Pass < 2)
 			{
 				if (Pass == 0)
 				{
-					return "00";
+					Pattern = "00";
 				}
-				return "FF";
+				else
+				{
+					Pattern = "FF";
+				}
 			}
 			else if (SecureWipingScheme == "NSA" && Pass >= 4 && Pass < 4 + GutmannPatterns.Length)
 			{
-				return GutmannPatterns[Pass - 4];
+				Pattern = GutmannPatterns[Pass - 4];
 			}
-			return null;
+			if (Pattern == null)
+			{
+				return null;
+			}
+			byte[] Bytes = new byte[Pattern.Length / 2];
+			for (int i = 0; i < Bytes.Length; i++)
+			{
+				Bytes[i] = Convert.ToByte(Pattern.Substring(i * 2, 2), 16);
+			}
+			return Bytes;
 		}
 
 		/// <summary>
