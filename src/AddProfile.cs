@@ -330,7 +330,7 @@ namespace CleanMOCache {
             DirectoryInfo dirInfo2 = new DirectoryInfo(subDir.FullName);
             DirectoryInfo[] subDirs2 = dirInfo2.GetDirectories();
             foreach (DirectoryInfo subDir2 in subDirs2) {
-              results = subDir2.FullName.Split(Convert.ToChar("\\"));
+              results = subDir2.FullName.Split(Convert.ToChar("\\"), '/');
               rkeyBrowserProfiles.SetValue(results[results.Length - 2], subDir2.FullName);
               CreateProfile(results[results.Length - 2], subDir2.FullName);
             }

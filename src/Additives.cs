@@ -324,7 +324,7 @@ namespace CleanMOCache
 			if(exitcode == 0)
 			{
 				IDataObject IData = Clipboard.GetDataObject();
-				if(IData.GetDataPresent(System.Windows.Forms.DataFormats.Text) == true)
+				if(IData != null && IData.GetDataPresent(System.Windows.Forms.DataFormats.Text) == true)
 				{
 					string oRegEntry = (string) IData.GetData(System.Windows.Forms.DataFormats.Text);
 					registry_listbox.Items.Add(oRegEntry);

@@ -207,6 +207,7 @@ namespace CleanMOCache
 				 	ShowFinishSplash = false;
 				 	CleanAll("CleanAtStartup");
 					m_notifyicon.Dispose();
+					HideToTray = false;
 					Application.Exit();
 				}
 			}

@@ -3,7 +3,8 @@
 # lacks. It makes a folder tree under FOLDER and points at it the user's shell folders (the
 # values AppData, Recent and Startup of HKCU\Software\Microsoft\Windows\CurrentVersion\Explorer\
 # Shell Folders, which Mono keeps under $HOME/.mono/registry) and the variables TEMP, windir and
-# SystemDrive. With a COMMAND it runs that command with them; without one it prints them.
+# SystemDrive, and puts stubs/ (regedit.exe) on PATH, as Windows finds its own regedit. With a
+# COMMAND it runs that command with them; without one it prints them.
 #
 # usage: stubs/windows.sh FOLDER [COMMAND [ARGUMENT...]]
 set -e
@@ -24,9 +25,9 @@ escape() { printf '%s' "$1" | sed 's/&/\&amp;/g; s/</\&lt;/g; s/>/\&gt;/g'; }
 	echo "</values>"
 } > "$key/values.xml"
 
-export TEMP="$root/Temp" windir="$root/Windows" SystemDrive="$root/C"
+export TEMP="$root/Temp" windir="$root/Windows" SystemDrive="$root/C" PATH="$(cd "$(dirname "$0")" && pwd):$PATH"
 if [ $# -eq 0 ]; then
-	printf 'TEMP=%s\nwindir=%s\nSystemDrive=%s\n' "$TEMP" "$windir" "$SystemDrive"
+	printf 'TEMP=%s\nwindir=%s\nSystemDrive=%s\nPATH=%s\n' "$TEMP" "$windir" "$SystemDrive" "$PATH"
 else
 	exec "$@"
 fi

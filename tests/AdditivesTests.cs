@@ -7,11 +7,12 @@ using Xunit;
 public class AdditivesTests : ProgramTest
 {
 	string hint = "";
+	int keysFromAnEmptyClipboard = -1;
 
 	/// <summary>
-	/// New &gt; Add Files, Add Directories (the second with its subdirectories), the registry
-	/// entries as regedit's Copy Key Name gives them, then Save: first with a space in the name,
-	/// then with the name.
+	/// New &gt; Add Files, Add Directories (the second with its subdirectories), Add Registry with
+	/// nothing copied, then with each key name copied as regedit's Copy Key Name does, then Save:
+	/// first with a space in the name, then with the name.
 	/// </summary>
 	void NewAdditive(string name, string[] files, string[] folders, string[] keys)
 	{
@@ -37,8 +38,14 @@ public class AdditivesTests : ProgramTest
 				});
 				Click((Control)Field(dialog, "directories_button"));
 			}
+			Clipboard.Clear();
+			Click((Control)Field(dialog, "registry_button"));
+			keysFromAnEmptyClipboard = ((ListBox)Field(dialog, "registry_listbox")).Items.Count;
 			foreach (string key in keys)
-				((ListBox)Field(dialog, "registry_listbox")).Items.Add(key);
+			{
+				Clipboard.SetText(key);
+				Click((Control)Field(dialog, "registry_button"));
+			}
 			WhenShown("GetAdditiveName", ask =>
 			{
 				((TextBox)Field(ask, "name_textbox")).Text = "my additive";
@@ -70,6 +77,7 @@ public class AdditivesTests : ProgramTest
 		NewAdditive("OfficeLeftovers", new[] { file }, new[] { WindowsPath("Office") }, new[] { "HKEY_CURRENT_USER\\Software\\Test\\Office" });
 
 		Assert.Equal("Please do not use spaces in Additive Name", hint);
+		Assert.Equal(0, keysFromAnEmptyClipboard);
 		string xml = File.ReadAllText(Path.Combine(InstallFolder, "Additives", "OfficeLeftovers.xml"));
 		Assert.Contains("<file0>" + file + "</file0>", xml);
 		Assert.Contains("<recursive>false</recursive>", xml);

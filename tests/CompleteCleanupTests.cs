@@ -109,7 +109,7 @@ public class CompleteCleanupTests : ProgramTest
 		string temp = MakeFile("Temp/a.tmp");
 		string history = FirefoxProfile();
 		string additive = Additive();
-		Options("Clean at Windows Start then Exit", "Clean Windows Items at Windows Start", "Clean User Temp Directory");
+		Options("Clean at Windows Start then Exit", "Clean Windows Items at Windows Start", "Clean User Temp Directory", "Hide to Tray");
 
 		Process program = StartProgram("CLEANTHENEXIT");
 
