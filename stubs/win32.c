@@ -1,13 +1,17 @@
 /*
  * Stand-in for the Windows API calls that Form1.cs declares (kernel32, user32, shell32), for
  * machines that are not Windows. App.config maps those DLL names here. Each function does the
- * same work on this machine; the hot-key calls are plain stand-ins, as there are no global hot
- * keys here. Paths arrive in Windows form, so backslashes are read as slashes.
+ * same work on this machine. The hot keys are real here, through X: a key grab on the display's
+ * root window, and WM_HOTKEY posted to the form's window as Mono's X11 driver takes posted
+ * messages. Paths arrive in Windows form, so backslashes are read as slashes.
  */
 #define _XOPEN_SOURCE 700
 #include <errno.h>
 #include <fcntl.h>
 #include <ftw.h>
+#include <poll.h>
+#include <pthread.h>
+#include <X11/Xlib.h>
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
@@ -180,14 +184,143 @@ int SHEmptyRecycleBin(void *window, const void *root_path, unsigned flags)
 	return result == 0 ? 0 : (int)0x80004005u;
 }
 
+#define MOD_ALT 1
+#define MOD_CONTROL 2
+#define WM_HOTKEY 0x0312
+#define MAX_HOT_KEYS 16
+
+struct hot_key
+{
+	Window window;
+	int id, modifiers, key;
+	unsigned keycode, mask;
+};
+
+static struct hot_key hot_keys[MAX_HOT_KEYS];
+static int hot_key_count = 0;
+static Display *hot_key_display = NULL;
+static pthread_mutex_t hot_key_lock = PTHREAD_MUTEX_INITIALIZER;
+static int (*other_error_handler)(Display *, XErrorEvent *) = NULL;
+static int grab_failed = 0;
+
+/* Caps Lock and Num Lock don't change a hot key, so each grab is also made with them held. */
+static const unsigned lock_masks[] = { 0, LockMask, Mod2Mask, LockMask | Mod2Mask };
+
+/* A grab that another program holds fails here; errors of other connections go on as before. */
+static int hot_key_error(Display *display, XErrorEvent *error)
+{
+	if (display == hot_key_display)
+	{
+		grab_failed = 1;
+		return 0;
+	}
+	return other_error_handler ? other_error_handler(display, error) : 0;
+}
+
+/* Posts WM_HOTKEY (wParam = id, lParam = modifiers and key) to the window that registered it. */
+static void post_hot_key(struct hot_key *hot_key)
+{
+	XEvent message;
+	memset(&message, 0, sizeof message);
+	message.xclient.type = ClientMessage;
+	message.xclient.window = hot_key->window;
+	message.xclient.message_type = XInternAtom(hot_key_display, "_SWF_PostMessageAtom", False);
+	message.xclient.format = 32;
+	message.xclient.data.l[0] = (long)hot_key->window;
+	message.xclient.data.l[1] = WM_HOTKEY;
+	message.xclient.data.l[2] = hot_key->id;
+	message.xclient.data.l[3] = hot_key->modifiers | (hot_key->key << 16);
+	XSendEvent(hot_key_display, hot_key->window, False, NoEventMask, &message);
+	XFlush(hot_key_display);
+}
+
+/* Waits for the grabbed keys on the display connection of the hot keys. */
+static void *watch_hot_keys(void *unused)
+{
+	struct pollfd connection = { ConnectionNumber(hot_key_display), POLLIN, 0 };
+	XEvent event;
+	int i;
+	for (;;)
+	{
+		pthread_mutex_lock(&hot_key_lock);
+		while (XPending(hot_key_display))
+		{
+			XNextEvent(hot_key_display, &event);
+			if (event.type != KeyPress)
+				continue;
+			for (i = 0; i < hot_key_count; i++)
+				if (hot_keys[i].keycode == event.xkey.keycode && hot_keys[i].mask == (event.xkey.state & (ControlMask | Mod1Mask | ShiftMask | Mod4Mask)))
+					post_hot_key(&hot_keys[i]);
+		}
+		pthread_mutex_unlock(&hot_key_lock);
+		poll(&connection, 1, 100);
+	}
+	return NULL;
+}
+
+static void grab(struct hot_key *hot_key, int on)
+{
+	Window root = DefaultRootWindow(hot_key_display);
+	int i;
+	for (i = 0; i < 4; i++)
+		if (on)
+			XGrabKey(hot_key_display, hot_key->keycode, hot_key->mask | lock_masks[i], root, True, GrabModeAsync, GrabModeAsync);
+		else
+			XUngrabKey(hot_key_display, hot_key->keycode, hot_key->mask | lock_masks[i], root);
+	XSync(hot_key_display, False);
+}
+
+/* The key is a virtual-key code; a letter's or digit's is its upper-case character. */
 int RegisterHotKey(void *window, int id, int modifiers, int key)
 {
-	return 1;
+	struct hot_key *hot_key;
+	pthread_t watcher;
+	int result = 0;
+	pthread_mutex_lock(&hot_key_lock);
+	if (hot_key_display == NULL && (hot_key_display = XOpenDisplay(NULL)) != NULL)
+	{
+		other_error_handler = XSetErrorHandler(hot_key_error);
+		pthread_create(&watcher, NULL, watch_hot_keys, NULL);
+		pthread_detach(watcher);
+	}
+	if (hot_key_display != NULL && hot_key_count < MAX_HOT_KEYS)
+	{
+		hot_key = &hot_keys[hot_key_count];
+		hot_key->window = (Window)window;
+		hot_key->id = id;
+		hot_key->modifiers = modifiers;
+		hot_key->key = key;
+		hot_key->keycode = XKeysymToKeycode(hot_key_display, (KeySym)(key >= 'A' && key <= 'Z' ? key - 'A' + 'a' : key));
+		hot_key->mask = ((modifiers & MOD_CONTROL) ? ControlMask : 0) | ((modifiers & MOD_ALT) ? Mod1Mask : 0);
+		grab_failed = 0;
+		if (hot_key->keycode != 0)
+			grab(hot_key, 1);
+		if (hot_key->keycode != 0 && !grab_failed)
+		{
+			hot_key_count++;
+			result = 1;
+		}
+		else if (hot_key->keycode != 0)
+			grab(hot_key, 0);
+	}
+	pthread_mutex_unlock(&hot_key_lock);
+	return result;
 }
 
 int UnregisterHotKey(void *window, int id)
 {
-	return 1;
+	int i, result = 0;
+	pthread_mutex_lock(&hot_key_lock);
+	for (i = 0; i < hot_key_count; i++)
+		if (hot_keys[i].window == (Window)window && hot_keys[i].id == id)
+		{
+			grab(&hot_keys[i], 0);
+			hot_keys[i] = hot_keys[--hot_key_count];
+			result = 1;
+			break;
+		}
+	pthread_mutex_unlock(&hot_key_lock);
+	return result;
 }
 
 int GetKeyboardState(unsigned char *state)

@@ -1,12 +1,35 @@
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Xunit;
 
 public class StartTests : ProgramTest
 {
+	[DllImport("libX11.so.6")]
+	static extern IntPtr XOpenDisplay(IntPtr name);
+	[DllImport("libX11.so.6")]
+	static extern int XKeysymToKeycode(IntPtr display, IntPtr keysym);
+	[DllImport("libX11.so.6")]
+	static extern int XCloseDisplay(IntPtr display);
+	[DllImport("libXtst.so.6")]
+	static extern int XTestFakeKeyEvent(IntPtr display, int keycode, int press, IntPtr delay);
+
+	/// <summary>CTRL + ALT + the letter, pressed and let go on the test's X display as a keyboard does.</summary>
+	static void PressControlAltAnd(char letter)
+	{
+		IntPtr display = XOpenDisplay(IntPtr.Zero);
+		int[] keys = { XKeysymToKeycode(display, (IntPtr)0xffe3), XKeysymToKeycode(display, (IntPtr)0xffe9), XKeysymToKeycode(display, (IntPtr)char.ToLower(letter)) };
+		foreach (int key in keys)
+			XTestFakeKeyEvent(display, key, 1, IntPtr.Zero);
+		for (int i = keys.Length - 1; i >= 0; i--)
+			XTestFakeKeyEvent(display, keys[i], 0, IntPtr.Zero);
+		XCloseDisplay(display);
+	}
+
 	[Fact]
 	public void FirstStartShowsTheTabsTrayAndNoticeOnceAndMakesTheKeys()
 	{
@@ -100,7 +123,17 @@ public class StartTests : ProgramTest
 
 		Click("hide_button");
 		Assert.False(Window.Visible);
-		Call("WndProc", Message.Create(Window.Handle, 0x0312, System.IntPtr.Zero, System.IntPtr.Zero));
+		PressControlAltAnd('Q');
+		PumpUntil(() => Window.Visible, 5);
+		Assert.True(Window.Visible);
+
+		Get<ComboBox>("stealth_letter_combobox").SelectedItem = 'W';
+		Click("hide_button");
+		PressControlAltAnd('Q');
+		PumpUntil(() => Window.Visible, 2);
+		Assert.False(Window.Visible);
+		PressControlAltAnd('W');
+		PumpUntil(() => Window.Visible, 5);
 		Assert.True(Window.Visible);
 
 		Check("stealth_mode_checkbox", false);
