@@ -12,7 +12,7 @@ public class StartTests : ProgramTest
 	[DllImport("libX11.so.6")]
 	static extern IntPtr XOpenDisplay(IntPtr name);
 	[DllImport("libX11.so.6")]
-	static extern int XKeysymToKeycode(IntPtr display, IntPtr keysym);
+	static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
 	[DllImport("libX11.so.6")]
 	static extern int XCloseDisplay(IntPtr display);
 	[DllImport("libXtst.so.6")]
