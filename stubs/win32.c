@@ -294,14 +294,16 @@ int RegisterHotKey(void *window, int id, int modifiers, int key)
 		hot_key->mask = ((modifiers & MOD_CONTROL) ? ControlMask : 0) | ((modifiers & MOD_ALT) ? Mod1Mask : 0);
 		grab_failed = 0;
 		if (hot_key->keycode != 0)
-			grab(hot_key, 1);
-		if (hot_key->keycode != 0 && !grab_failed)
 		{
-			hot_key_count++;
-			result = 1;
+			grab(hot_key, 1);
+			if (grab_failed)
+				grab(hot_key, 0);
+			else
+			{
+				hot_key_count++;
+				result = 1;
+			}
 		}
-		else if (hot_key->keycode != 0)
-			grab(hot_key, 0);
 	}
 	pthread_mutex_unlock(&hot_key_lock);
 	return result;
