@@ -60,19 +60,8 @@ public class BrowserTests : ProgramTest
 	{
 		string profile = Path.GetDirectoryName(MakeFile("AppData/Mozilla/Profiles/default/mz1.slt/prefs.js"));
 		Start();
-		WhenShown("ManageProfiles", manage =>
-		{
-			WhenShown("AddProfile", add =>
-			{
-				((RadioButton)Field(add, "mozilla_17_radiobutton")).Checked = true;
-				Click((Control)Field(add, "accept_button"));
-				add.Close();
-			});
-			Click((Control)Field(manage, "add_button"));
-			Click((Control)Field(manage, "ok_button"));
-		});
 
-		Click("mozilla_set_profile_button");
+		AddThroughSetProfileDirectory("Mozilla", add => ((RadioButton)Field(add, "mozilla_17_radiobutton")).Checked = true);
 
 		Assert.Equal(new[] { "default" }, Get<ListBox>("mozilla_profiles_listbox").Items.Cast<string>().ToArray());
 		Assert.Equal(profile, GetValue(Program + "\\Mozilla Profiles", "default"));

@@ -229,12 +229,24 @@ public abstract class ProgramTest : IDisposable
 	{
 		string folder = WindowsPath("AppData/Mozilla/" + browser + "/Profiles/" + name);
 		Directory.CreateDirectory(folder);
+		AddThroughSetProfileDirectory(browser, add =>
+		{
+			((TextBox)Field(add, "profile_name_textbox")).Text = name;
+			((TextBox)Field(add, "profile_path_textbox")).Text = folder;
+		});
+		ListBox profiles = Get<ListBox>(browser.ToLower() + "_profiles_listbox");
+		profiles.SelectedItem = name;
+		return folder;
+	}
+
+	/// <summary>Set Profile Directory &gt; Add, the dialog filled in by fill, then Save, Close and OK.</summary>
+	protected void AddThroughSetProfileDirectory(string browser, Action<Form> fill)
+	{
 		WhenShown("ManageProfiles", manage =>
 		{
 			WhenShown("AddProfile", add =>
 			{
-				((TextBox)Field(add, "profile_name_textbox")).Text = name;
-				((TextBox)Field(add, "profile_path_textbox")).Text = folder;
+				fill(add);
 				Click((Control)Field(add, "accept_button"));
 				add.Close();
 			});
@@ -242,8 +254,5 @@ public abstract class ProgramTest : IDisposable
 			Click((Control)Field(manage, "ok_button"));
 		});
 		Click(browser.ToLower() + "_set_profile_button");
-		ListBox profiles = Get<ListBox>(browser.ToLower() + "_profiles_listbox");
-		profiles.SelectedItem = name;
-		return folder;
 	}
 }
