@@ -348,7 +348,11 @@ namespace CleanMOCache {
           rkeyBrowserProfiles.SetValue(profile_name_textbox.Text, profile_path_textbox.Text);
           CreateProfile(profile_name_textbox.Text, profile_path_textbox.Text);
         }
-      } catch {}
+      } catch (Exception ex) {
+        rkeyBrowserProfiles.Close();
+        MessageBox.Show(ex.Message);
+        return;
+      }
       rkeyBrowserProfiles.Flush();
       rkeyBrowserProfiles.Close();
       ProfileChanged = false;
@@ -363,12 +367,12 @@ namespace CleanMOCache {
       if (rkeyProfile == null) {
         subkey = "Software\\PrisaFen\\CleanMOCache 1.0\\" + BrowserName;
         rkeyProfile = Registry.CurrentUser.OpenSubKey(subkey, true);
-        rkeyProfile.CreateSubKey(ProfileName);
+        rkeyProfile.CreateSubKey(ProfileName).Close();
         subkey += "\\" + ProfileName;
         RegistryKey rkeyProfile2 = Registry.CurrentUser.OpenSubKey(subkey, true);
-        rkeyProfile2.CreateSubKey("Options");
-        rkeyProfile2.CreateSubKey("Saved Cookies");
-        rkeyProfile2.CreateSubKey("Saved Logins");
+        rkeyProfile2.CreateSubKey("Options").Close();
+        rkeyProfile2.CreateSubKey("Saved Cookies").Close();
+        rkeyProfile2.CreateSubKey("Saved Logins").Close();
         rkeyProfile2.Close();
         subkey += "\\Options";
         RegistryKey rkeyProfile3 = Registry.CurrentUser.OpenSubKey(subkey, true);

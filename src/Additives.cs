@@ -28,9 +28,9 @@ namespace CleanMOCache
 		/// </summary>
 		public static string ColorScheme               = "";
 		private string Additive                        = "";
-		private static int FileLength                  = 0;
-		private static int DirLength                   = 0;
-		private static int RegLength                   = 0;
+		private int FileLength                         = 0;
+		private int DirLength                          = 0;
+		private int RegLength                          = 0;
 		public  string AdditivesPathName               = "";
 		
 		private System.Windows.Forms.ListBox files_listbox;
@@ -279,8 +279,8 @@ namespace CleanMOCache
 				if(openFileDialog1.FileName.Length > FileLength)
 				{
 					// The width is estimated at 8 pixels per character, so a 40-character path
-					// gives a 320-pixel scroll extent. The lengths are static, so the extent only
-					// grows and is kept across instances of this dialog.
+					// gives a 320-pixel scroll extent. The extent only grows while the dialog is
+					// open.
 					files_listbox.HorizontalExtent = openFileDialog1.FileName.Length * 8;
 					FileLength = openFileDialog1.FileName.Length;
 				}
@@ -335,6 +335,7 @@ namespace CleanMOCache
 					}
 				}
 			}
+			proc.Dispose();
 			proc = null;	
 		}
 

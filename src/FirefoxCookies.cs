@@ -18,8 +18,8 @@ namespace CleanMOCache
 		public static string Profile;
 		public static string Path;
 		public static string ColorScheme;
-		static private int SaveCookieLength = 0;
-		static private int DeleteCookieLength = 0;
+		private int SaveCookieLength = 0;
+		private int DeleteCookieLength = 0;
 		private System.Windows.Forms.Button firefox_delete_cookie_button;
 		private System.Windows.Forms.Button firefox_save_cookie_button;
 		private System.Windows.Forms.Label label4;
@@ -372,8 +372,7 @@ namespace CleanMOCache
 					if(item.Length > SaveCookieLength)
 					{
 						// This allows about 8 pixels per character, so a 30-character site gives
-						// 240. The length is static, so the extent only grows, even across dialog
-						// instances.
+						// 240. The extent only grows while the dialog is open.
 						firefox_save_cookies_listbox.HorizontalExtent = item.Length * 8;
 						SaveCookieLength = item.Length;
 					}
@@ -386,6 +385,9 @@ namespace CleanMOCache
 				}
 
 				// Next remove any selected items.
+				// The list is scrolled to its first row before rows are removed: under Mono, a list box
+				// throws once the row at its top is removed.
+				firefox_delete_cookies_listbox.TopIndex = 0;
 				for(int i=n-1; i>=0; --i)
 				{
 					firefox_delete_cookies_listbox.Items.RemoveAt(indices[i]);
@@ -437,6 +439,7 @@ namespace CleanMOCache
 				}
 
 				// Next remove any selected items.
+				firefox_save_cookies_listbox.TopIndex = 0;
 				for(int i=n-1; i>=0; --i)
 				{
 					firefox_save_cookies_listbox.Items.RemoveAt(indices[i]);
@@ -489,6 +492,7 @@ namespace CleanMOCache
 				}
 
 				// Next remove any selected items.
+				firefox_delete_cookies_listbox.TopIndex = 0;
 				for(int i=n-1; i>=0; --i)
 				{
 					firefox_delete_cookies_listbox.Items.RemoveAt(indices[i]);
@@ -540,6 +544,7 @@ namespace CleanMOCache
 				}
 
 				// Next remove any selected items.
+				firefox_save_cookies_listbox.TopIndex = 0;
 				for(int i=n-1; i>=0; --i)
 				{
 					firefox_save_cookies_listbox.Items.RemoveAt(indices[i]);

@@ -27,12 +27,11 @@ namespace CleanMOCache {
 		/// </summary>
 		public static string Profile, Path, ColorScheme;
 		/// <summary>
-		/// These hold the longest item moved into each list so far. Being static, they are shared
-		/// by every instance of the form. Scroll width is set at 8 pixels per character, so a
-		/// 40-character login gives a width of 320.
+		/// These hold the longest item moved into each list so far in this form. Scroll width is
+		/// set at 8 pixels per character, so a 40-character login gives a width of 320.
 		/// </summary>
-		private static int SaveLoginLength = 0;
-		private static int DeleteLoginLength = 0;
+		private int SaveLoginLength = 0;
+		private int DeleteLoginLength = 0;
 		/// <summary>
 		/// Required designer variable.
 		/// </summary>
@@ -292,8 +291,7 @@ namespace CleanMOCache {
 				key = Registry.CurrentUser.OpenSubKey(sub_key, true);
 				if (key == null) return;
 
-				// This array holds at most 500 selected indices.
-				int[] sel = new int[500];
+				int[] sel = new int[firefox_delete_passwords_listbox.SelectedIndices.Count];
 				int si = 0;
 				foreach (int i in firefox_delete_passwords_listbox.SelectedIndices) {
 					sel[si++] = i;
@@ -312,6 +310,9 @@ namespace CleanMOCache {
 				}
 				// Indices come in ascending order, so removing from the last one keeps the earlier
 				// indices valid.
+				// The list is scrolled to its first row before rows are removed: under Mono, a list box
+				// throws once the row at its top is removed.
+				firefox_delete_passwords_listbox.TopIndex = 0;
 				for (int i = si - 1; i >= 0; i--) {
 					firefox_delete_passwords_listbox.Items.RemoveAt(sel[i]);
 				}
@@ -333,7 +334,7 @@ namespace CleanMOCache {
 				if (key == null) return;
 
 
-				int[] sel = new int[500];
+				int[] sel = new int[firefox_save_passwords_listbox.SelectedIndices.Count];
 				int si = 0;
 				foreach (int i in firefox_save_passwords_listbox.SelectedIndices) {
 					sel[si++] = i;
@@ -348,6 +349,7 @@ namespace CleanMOCache {
 						key.DeleteValue(item, true);
 					} catch {}
 				}
+				firefox_save_passwords_listbox.TopIndex = 0;
 				for (int i = si - 1; i >= 0; i--) {
 					firefox_save_passwords_listbox.Items.RemoveAt(sel[i]);
 				}
@@ -369,7 +371,7 @@ namespace CleanMOCache {
 				key = Registry.CurrentUser.OpenSubKey(sub_key, true);
 				if (key == null) return;
 
-				int[] sel = new int[500];
+				int[] sel = new int[firefox_delete_passwords_listbox.SelectedIndices.Count];
 				int si = 0;
 				foreach (int i in firefox_delete_passwords_listbox.SelectedIndices) {
 					sel[si++] = i;
@@ -384,6 +386,7 @@ namespace CleanMOCache {
 						key.SetValue(item, 0);
 					} catch {}
 				}
+				firefox_delete_passwords_listbox.TopIndex = 0;
 				for (int i = (si - 1); i >= 0; i--) {
 					firefox_delete_passwords_listbox.Items.RemoveAt(sel[i]);
 				}
@@ -406,7 +409,7 @@ namespace CleanMOCache {
 				key = Registry.CurrentUser.OpenSubKey(sub_key, true);
 				if (key == null) return;
 
-				int[] sel = new int[500];
+				int[] sel = new int[firefox_save_passwords_listbox.SelectedIndices.Count];
 				int si = 0;
 				foreach (int i in firefox_save_passwords_listbox.SelectedIndices) {
 					sel[si++] = i;
@@ -421,6 +424,7 @@ namespace CleanMOCache {
 						key.DeleteValue(item, true);
 					} catch {}
 				}
+				firefox_save_passwords_listbox.TopIndex = 0;
 				for (int i = (si - 1); i >= 0; i--) {
 					firefox_save_passwords_listbox.Items.RemoveAt(sel[i]);
 				}

@@ -140,6 +140,7 @@ namespace CleanMOCache
 			if (CheckForOtherProcess())
 			{
 				Application.Exit();
+				return;
 			}
 			// Without the history directories there is nothing to clean against, so the tray icon
 			// is removed and the application quits.
@@ -1504,6 +1505,7 @@ namespace CleanMOCache
 					}
 				}
 			}
+			QueryOptions.Close();
 		}
 
 		/// <summary>
@@ -1638,6 +1640,7 @@ namespace CleanMOCache
 					}
 				}
 			}
+			QueryOptions.Close();
 		}
 	}
 }

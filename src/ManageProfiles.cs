@@ -190,7 +190,10 @@ namespace CleanMOCache
 				return;
 			Microsoft.Win32.RegistryKey info3 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(key3, true);
 			if (info3 == null)
+			{
+				info2.Close();
 				return;
+			}
 
 			ListView.CheckedListViewItemCollection ProfileArray;
 			ProfileArray = (ListView.CheckedListViewItemCollection) profiles_listview.CheckedItems;

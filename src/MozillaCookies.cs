@@ -13,11 +13,11 @@ namespace CleanMOCache
 	public class MozillaCookies : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Longest item length seen so far in each list. These are static, so the scroll width only
-		/// grows and carries over between openings of the dialog.
+		/// Longest item length seen so far in each list, so the scroll width only grows while the
+		/// dialog is open.
 		/// </summary>
-		private static int SaveCookieLength = 0;
-		private static int DeleteCookieLength = 0;
+		private int SaveCookieLength = 0;
+		private int DeleteCookieLength = 0;
 		private System.Windows.Forms.Button mozilla_delete_cookie_button;
 		private System.Windows.Forms.Button mozilla_save_cookie_button;
 		private System.Windows.Forms.Label label9;
@@ -349,6 +349,9 @@ namespace CleanMOCache
 				}
 				// Removes from the highest index down so earlier indices stay valid. With 2 and 5
 				// selected, removing 2 first would shift 5 to 4.
+				// The list is scrolled to its first row before rows are removed: under Mono, a list box
+				// throws once the row at its top is removed.
+				mozilla_delete_cookies_listbox.TopIndex = 0;
 				for (int index = i - 1; index >= 0; index--)
 				{
 					mozilla_delete_cookies_listbox.Items.RemoveAt(deletion_array[index]);
@@ -392,6 +395,7 @@ namespace CleanMOCache
 					{
 					}
 				}
+				mozilla_save_cookies_listbox.TopIndex = 0;
 				for (int index = i - 1; index >= 0; index--)
 				{
 					mozilla_save_cookies_listbox.Items.RemoveAt(deletion_array[index]);
@@ -438,6 +442,7 @@ namespace CleanMOCache
 					{
 					}
 				}
+				mozilla_delete_cookies_listbox.TopIndex = 0;
 				for (int index = j - 1; index >= 0; index--)
 				{
 					mozilla_delete_cookies_listbox.Items.RemoveAt(deletion_array[index]);
@@ -483,6 +488,7 @@ namespace CleanMOCache
 					{
 					}
 				}
+				mozilla_save_cookies_listbox.TopIndex = 0;
 				for (int index = j - 1; index >= 0; index--)
 				{
 					mozilla_save_cookies_listbox.Items.RemoveAt(deletion_array[index]);

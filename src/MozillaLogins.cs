@@ -308,7 +308,7 @@ namespace CleanMOCache
 			if(saved_logins==null) return;
 			// The indices are copied before any removal, because removing items changes the
 			// selection.
-			int[] selected_indices=new int[500];
+			int[] selected_indices=new int[mozilla_delete_passwords_listbox.SelectedIndices.Count];
 			int index=0;
 			foreach(int i in mozilla_delete_passwords_listbox.SelectedIndices)
 			{
@@ -337,6 +337,9 @@ namespace CleanMOCache
 			}
 			// SelectedIndices is ascending, so items are removed from the highest index down. If 1
 			// and 3 were selected, removing 1 first would shift 3 to 2.
+			// The list is scrolled to its first row before rows are removed: under Mono, a list box
+			// throws once the row at its top is removed.
+			mozilla_delete_passwords_listbox.TopIndex = 0;
 			for(int i=index-1;i>=0;i--)
 			{
 				mozilla_delete_passwords_listbox.Items.RemoveAt(selected_indices[i]);
@@ -352,7 +355,7 @@ namespace CleanMOCache
 			string subkey="Software\\PrisaFen\\CleanMOCache 1.0\\Mozilla\\"+Profile+"\\Saved Logins";
 			RegistryKey saved_logins=Registry.CurrentUser.OpenSubKey(subkey,true);
 			if(saved_logins==null) return;
-			int[] selected_indices=new int[500];
+			int[] selected_indices=new int[mozilla_save_passwords_listbox.SelectedIndices.Count];
 			int index=0;
 			foreach(int i in mozilla_save_passwords_listbox.SelectedIndices)
 			{
@@ -375,6 +378,7 @@ namespace CleanMOCache
 				{				
 				}
 			}
+			mozilla_save_passwords_listbox.TopIndex = 0;
 			for(int i=index-1;i>=0;i--)
 			{
 				mozilla_save_passwords_listbox.Items.RemoveAt(selected_indices[i]);
@@ -398,7 +402,7 @@ namespace CleanMOCache
 			string subkey="Software\\PrisaFen\\CleanMOCache 1.0\\Mozilla\\"+Profile+"\\Saved Logins";
 			RegistryKey saved_logins=Registry.CurrentUser.OpenSubKey(subkey,true);
 			if(saved_logins==null) return;
-			int[] selected_indices=new int[500];
+			int[] selected_indices=new int[mozilla_delete_passwords_listbox.SelectedIndices.Count];
 			int index=0;
 			foreach(int i in mozilla_delete_passwords_listbox.SelectedIndices)
 			{
@@ -422,6 +426,7 @@ namespace CleanMOCache
 				}
 
 			}
+			mozilla_delete_passwords_listbox.TopIndex = 0;
 			for(int i=index-1;i>=0;i--)
 			{
 				mozilla_delete_passwords_listbox.Items.RemoveAt(selected_indices[i]);
@@ -441,7 +446,7 @@ namespace CleanMOCache
 			string subkey="Software\\PrisaFen\\CleanMOCache 1.0\\Mozilla\\"+Profile+"\\Saved Logins";
 			RegistryKey saved_logins=Registry.CurrentUser.OpenSubKey(subkey,true);
 			if(saved_logins==null) return;
-			int[] selected_indices=new int[500];
+			int[] selected_indices=new int[mozilla_save_passwords_listbox.SelectedIndices.Count];
 			int index=0;
 			foreach(int i in mozilla_save_passwords_listbox.SelectedIndices)
 			{
@@ -463,6 +468,7 @@ namespace CleanMOCache
 				{				
 				}
 			}
+			mozilla_save_passwords_listbox.TopIndex = 0;
 			for(int i=index-1;i>=0;i--)
 			{
 				mozilla_save_passwords_listbox.Items.RemoveAt(selected_indices[i]);

@@ -19,11 +19,7 @@ namespace CleanMOCache
         public static string ColorScheme = "";
         public string BrowserName = "";
         public string Version = "";
-        /// <summary>
-        /// Static, so this flag is shared by every ShowProfile instance and carries over between
-        /// openings.
-        /// </summary>
-        private static bool ProfileChanged = false;
+        private bool ProfileChanged = false;
         private bool OnLoaded = true;
 
 		public ShowProfile()
@@ -189,7 +185,7 @@ namespace CleanMOCache
 		private void cancel_button_Click(object sender, System.EventArgs e)
 		{
 			
-			if(ShowProfile.ProfileChanged == true)
+			if(ProfileChanged == true)
 			{
 				if (MessageBox.Show("Exit without saving?", Version, MessageBoxButtons.YesNo ) == DialogResult.Yes)
 					this.Close();
@@ -236,23 +232,26 @@ namespace CleanMOCache
 		private void accept_button_Click(object sender, System.EventArgs e)
 		{
 			string tmpPath;
+			bool Stored = false;
+			// "Not Set" is the placeholder that Load shows, not a directory, so it is not stored.
+			if(profile_textbox.Text == "Not Set") return;
 			RegistryKey tmpKey = Registry.CurrentUser.OpenSubKey(
 			                          @"Software\PrisaFen\CleanMOCache 1.0\Options", true);
 			if(tmpKey == null) return;
 			if(BrowserName== "Mozilla")
 			{
 				tmpPath = profile_textbox.Text;
-				try{tmpKey.SetValue("Mozilla Profile Directory", tmpPath);}catch{}
+				try{tmpKey.SetValue("Mozilla Profile Directory", tmpPath); Stored = true;}catch{}
 			}
 			else if(BrowserName == "Firefox")
 			{
 				tmpPath = profile_textbox.Text;
-				try{tmpKey.SetValue("Firefox Profile Directory", tmpPath);}catch{}
+				try{tmpKey.SetValue("Firefox Profile Directory", tmpPath); Stored = true;}catch{}
 			}
-			// Reached even for an unknown BrowserName, so Saved is shown though no value was
-			// written.
 			tmpKey.Flush();
 			tmpKey.Close();
+			// A failed write, or a BrowserName other than Mozilla or Firefox, stores nothing.
+			if(Stored == false) return;
 			ProfileChanged = false;
 			status_label.Text = "Saved";
 			status_label.BackColor = Color.Green;

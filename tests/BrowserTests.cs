@@ -1,7 +1,9 @@
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 public class BrowserTests : ProgramTest
@@ -28,6 +30,55 @@ public class BrowserTests : ProgramTest
 			form.Close();
 		});
 		Click(button);
+	}
+
+	/// <summary>
+	/// Manage Logins or Manage Cookies (kind "password" or "cookie") on a list of 501: all selected
+	/// and Save &gt;&gt;, then &lt;&lt; All, then All &gt;&gt;. Returns the save list's count after each
+	/// move and the entries kept in the registry.
+	/// </summary>
+	int[] MoveEveryEntry(string browser, string dialog, string kind)
+	{
+		string prefix = browser.ToLower() + "_";
+		var counts = new List<int>();
+		WhenShown(browser + dialog, form =>
+		{
+			ListBox deleteList = (ListBox)Field(form, prefix + "delete_" + kind + "s_listbox");
+			ListBox saveList = (ListBox)Field(form, prefix + "save_" + kind + "s_listbox");
+			try
+			{
+				for (int i = 0; i < deleteList.Items.Count; i++)
+					deleteList.SetSelected(i, true);
+				foreach (string button in new[] { "save_" + kind + "_button", "delete_all_" + kind + "s_button", "save_all_" + kind + "s_button" })
+				{
+					Click((Control)Field(form, prefix + button));
+					counts.Add(saveList.Items.Count);
+				}
+			}
+			finally
+			{
+				form.Close();
+			}
+		});
+		Click(prefix + dialog.ToLower() + "_button");
+		counts.Add(Registry.CurrentUser.OpenSubKey(Program + "\\" + browser + "\\many\\Saved " + dialog).GetValueNames().Length);
+		return counts.ToArray();
+	}
+
+	[Fact]
+	public void ManageLoginsAndCookiesMoveMoreThan500EntriesEachWay()
+	{
+		Start();
+		foreach (string browser in new[] { "Firefox", "Mozilla" })
+		{
+			string profile = AddProfile(browser, "many");
+			File.WriteAllText(profile + (browser == "Firefox" ? "/signons.txt" : "/83713261.s"),
+				"#2c\n.\n" + string.Concat(Enumerable.Range(0, 501).Select(i => "http://site" + i + ".example\nuser\nu\n*pass\np\n.\n")));
+			File.WriteAllText(profile + "/Cookies.txt", string.Concat(Enumerable.Range(0, 501).Select(i => ".site" + i + ".example\tTRUE\t/\tFALSE\t1999999999\tid\tx\n")));
+
+			Assert.Equal(new[] { 501, 0, 501, 501 }, MoveEveryEntry(browser, "Logins", "password"));
+			Assert.Equal(new[] { 501, 0, 501, 501 }, MoveEveryEntry(browser, "Cookies", "cookie"));
+		}
 	}
 
 	[Fact]
@@ -58,8 +109,16 @@ public class BrowserTests : ProgramTest
 	[Fact]
 	public void TheMozillaVersionChoiceAddsEachProfileUnderItsParentFolder()
 	{
-		string profile = Path.GetDirectoryName(MakeFile("AppData/Mozilla/Profiles/default/mz1.slt/prefs.js"));
 		Start();
+		string message = null;
+		bool savedShown = true;
+		WhenShown("MessageBoxForm", box => { message = (string)Field(box, "msgbox_text"); box.Close(); });
+		AddThroughSetProfileDirectory("Mozilla", add => ((RadioButton)Field(add, "mozilla_17_radiobutton")).Checked = true,
+			add => savedShown = ((Label)Field(add, "status_label")).Visible);
+		Assert.False(savedShown);
+		Assert.Contains("Profiles", message);
+		Assert.Empty(Get<ListBox>("mozilla_profiles_listbox").Items);
+		string profile = Path.GetDirectoryName(MakeFile("AppData/Mozilla/Profiles/default/mz1.slt/prefs.js"));
 
 		AddThroughSetProfileDirectory("Mozilla", add => ((RadioButton)Field(add, "mozilla_17_radiobutton")).Checked = true);
 

@@ -97,7 +97,7 @@ public class CompleteCleanupTests : ProgramTest
 
 		Call("WndProc", Message.Create(Window.Handle, 0x0011, System.IntPtr.Zero, System.IntPtr.Zero));
 
-		Assert.False(Window.Visible);
+		Assert.True(Window.IsDisposed);
 		Assert.False(File.Exists(temp));
 		Assert.True(File.Exists(history));
 		Assert.NotNull(Registry.CurrentUser.OpenSubKey(Wordpad));
@@ -119,7 +119,7 @@ public class CompleteCleanupTests : ProgramTest
 	}
 
 	[Fact]
-	public void StartedWithCleanItCleansTheWindowsStartPartsAndStaysOpen()
+	public void StartedWithCleanItCleansTheWindowsStartPartsAndStaysOpenAndASecondStartQuitsUncleaned()
 	{
 		string temp = MakeFile("Temp/a.tmp");
 		string history = FirefoxProfile();
@@ -132,6 +132,10 @@ public class CompleteCleanupTests : ProgramTest
 			Assert.False(File.Exists(history));
 			Assert.True(File.Exists(temp));
 			Assert.False(program.WaitForExit(2000));
+
+			MakeFile("AppData/Mozilla/Firefox/Profiles/default/history.dat");
+			Assert.True(StartProgram("clean").WaitForExit(60000));
+			Assert.True(File.Exists(history));
 		}
 		finally
 		{

@@ -55,10 +55,16 @@ public abstract class ProgramTest : IDisposable
 		return output;
 	}
 
-	/// <summary>Starts the program itself, as the Startup folder's shortcut does.</summary>
+	/// <summary>
+	/// Starts the program itself, as the Startup folder's shortcut does, through a copy of the
+	/// runtime named CleanMOCache as the build makes one, so a second start sees the first.
+	/// </summary>
 	protected static Process StartProgram(string argument, string home = null)
 	{
-		var start = new ProcessStartInfo("mono", "\"" + Path.Combine(InstallFolder, "CleanMOCache.exe") + "\" " + argument) { UseShellExecute = false };
+		string launcher = Path.Combine(InstallFolder, "CleanMOCache");
+		if (!File.Exists(launcher))
+			File.Copy(Process.GetCurrentProcess().MainModule.FileName, launcher);
+		var start = new ProcessStartInfo(launcher, "\"" + Path.Combine(InstallFolder, "CleanMOCache.exe") + "\" " + argument) { UseShellExecute = false };
 		if (home != null)
 			start.EnvironmentVariables["HOME"] = home;
 		return Process.Start(start);
@@ -239,8 +245,8 @@ public abstract class ProgramTest : IDisposable
 		return folder;
 	}
 
-	/// <summary>Set Profile Directory &gt; Add, the dialog filled in by fill, then Save, Close and OK.</summary>
-	protected void AddThroughSetProfileDirectory(string browser, Action<Form> fill)
+	/// <summary>Set Profile Directory &gt; Add, the dialog filled in by fill, then Save (then saved, if given), Close and OK.</summary>
+	protected void AddThroughSetProfileDirectory(string browser, Action<Form> fill, Action<Form> saved = null)
 	{
 		WhenShown("ManageProfiles", manage =>
 		{
@@ -248,6 +254,8 @@ public abstract class ProgramTest : IDisposable
 			{
 				fill(add);
 				Click((Control)Field(add, "accept_button"));
+				if (saved != null)
+					saved(add);
 				add.Close();
 			});
 			Click((Control)Field(manage, "add_button"));
