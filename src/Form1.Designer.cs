@@ -142,7 +142,7 @@ namespace CleanMOCache
 			this.label21 = new System.Windows.Forms.Label();
 			this.number_of_wipes_numericupdown = new System.Windows.Forms.NumericUpDown();
 			this.do_not_delete_files_checkbox = new System.Windows.Forms.CheckBox();
-			this.nsa_radiobutton = new System.Windows.Forms.RadioButton();
+			this.gutmann_radiobutton = new System.Windows.Forms.RadioButton();
 			this.dod_radiobutton = new System.Windows.Forms.RadioButton();
 			this.specific_number_radiobutton = new System.Windows.Forms.RadioButton();
 			this.secure_wiping_checkbox = new System.Windows.Forms.CheckBox();
@@ -378,7 +378,7 @@ namespace CleanMOCache
 			this.clean_mozilla_typed_urls_checkbox.Size = new System.Drawing.Size(176, 16);
 			this.clean_mozilla_typed_urls_checkbox.TabIndex = 35;
 			this.clean_mozilla_typed_urls_checkbox.Text = "Clean Mozilla Typed URLs";
-			this.clean_mozilla_typed_urls_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+			this.clean_mozilla_typed_urls_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
 			// 
 			// label6
 			// 
@@ -423,7 +423,7 @@ namespace CleanMOCache
 			this.mozilla_windows_shutdown_checkbox.Size = new System.Drawing.Size(160, 16);
 			this.mozilla_windows_shutdown_checkbox.TabIndex = 30;
 			this.mozilla_windows_shutdown_checkbox.Text = "Windows Shutdown";
-			this.mozilla_windows_shutdown_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+			this.mozilla_windows_shutdown_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
 			// 
 			// mozilla_close_checkbox
 			// 
@@ -433,7 +433,7 @@ namespace CleanMOCache
 			this.mozilla_close_checkbox.Size = new System.Drawing.Size(160, 16);
 			this.mozilla_close_checkbox.TabIndex = 29;
 			this.mozilla_close_checkbox.Text = "Mozilla Browser Close";
-			this.mozilla_close_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+			this.mozilla_close_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
 			this.mozilla_close_checkbox.CheckedChanged += new System.EventHandler(this.mozilla_close_checkbox_CheckedChanged);
 			// 
 			// mozilla_windows_start_checkbox
@@ -444,7 +444,7 @@ namespace CleanMOCache
 			this.mozilla_windows_start_checkbox.Size = new System.Drawing.Size(160, 16);
 			this.mozilla_windows_start_checkbox.TabIndex = 28;
 			this.mozilla_windows_start_checkbox.Text = "Windows Start";
-			this.mozilla_windows_start_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+			this.mozilla_windows_start_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
 			// 
 			// label3
 			// 
@@ -496,7 +496,7 @@ namespace CleanMOCache
 			this.clean_mozilla_password_checkbox.Size = new System.Drawing.Size(152, 32);
 			this.clean_mozilla_password_checkbox.TabIndex = 23;
 			this.clean_mozilla_password_checkbox.Text = "Clean Mozilla Saved Username/Passwords";
-			this.clean_mozilla_password_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+			this.clean_mozilla_password_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
 			// 
 			// clean_mozilla_autocomplete_checkbox
 			// 
@@ -506,7 +506,7 @@ namespace CleanMOCache
 			this.clean_mozilla_autocomplete_checkbox.Size = new System.Drawing.Size(192, 16);
 			this.clean_mozilla_autocomplete_checkbox.TabIndex = 20;
 			this.clean_mozilla_autocomplete_checkbox.Text = "Clean Mozilla Autocomplete";
-			this.clean_mozilla_autocomplete_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+			this.clean_mozilla_autocomplete_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
 			// 
 			// clean_mozilla_cookies_checkbox
 			// 
@@ -516,7 +516,7 @@ namespace CleanMOCache
 			this.clean_mozilla_cookies_checkbox.Size = new System.Drawing.Size(160, 16);
 			this.clean_mozilla_cookies_checkbox.TabIndex = 19;
 			this.clean_mozilla_cookies_checkbox.Text = "Clean Mozilla Cookies";
-			this.clean_mozilla_cookies_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+			this.clean_mozilla_cookies_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
 			// 
 			// clean_mozilla_history_checkbox
 			// 
@@ -526,7 +526,7 @@ namespace CleanMOCache
 			this.clean_mozilla_history_checkbox.Size = new System.Drawing.Size(152, 16);
 			this.clean_mozilla_history_checkbox.TabIndex = 18;
 			this.clean_mozilla_history_checkbox.Text = "Clean Mozilla History";
-			this.clean_mozilla_history_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+			this.clean_mozilla_history_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
 			// 
 			// clean_mozilla_cache_checkbox
 			// 
@@ -536,7 +536,7 @@ namespace CleanMOCache
 			this.clean_mozilla_cache_checkbox.Size = new System.Drawing.Size(144, 16);
 			this.clean_mozilla_cache_checkbox.TabIndex = 17;
 			this.clean_mozilla_cache_checkbox.Text = "Clean Mozilla Cache";
-			this.clean_mozilla_cache_checkbox.Click += new System.EventHandler(this.MozillaOptonChanged);
+			this.clean_mozilla_cache_checkbox.Click += new System.EventHandler(this.MozillaOptionChanged);
 			// 
 			// FirefoxPage
 			// 
@@ -1547,7 +1547,7 @@ namespace CleanMOCache
 			this.groupBox5.Controls.Add(this.label21);
 			this.groupBox5.Controls.Add(this.number_of_wipes_numericupdown);
 			this.groupBox5.Controls.Add(this.do_not_delete_files_checkbox);
-			this.groupBox5.Controls.Add(this.nsa_radiobutton);
+			this.groupBox5.Controls.Add(this.gutmann_radiobutton);
 			this.groupBox5.Controls.Add(this.dod_radiobutton);
 			this.groupBox5.Controls.Add(this.specific_number_radiobutton);
 			this.groupBox5.Controls.Add(this.secure_wiping_checkbox);
@@ -1610,17 +1610,17 @@ namespace CleanMOCache
 			this.do_not_delete_files_checkbox.Visible = false;
 			this.do_not_delete_files_checkbox.CheckedChanged += new System.EventHandler(this.do_not_delete_files_checkbox_CheckedChanged);
 			// 
-			// nsa_radiobutton
+			// gutmann_radiobutton
 			// 
-			this.nsa_radiobutton.BackColor = System.Drawing.Color.Transparent;
-			this.nsa_radiobutton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			this.nsa_radiobutton.ForeColor = System.Drawing.Color.Black;
-			this.nsa_radiobutton.Location = new System.Drawing.Point(32, 72);
-			this.nsa_radiobutton.Name = "nsa_radiobutton";
-			this.nsa_radiobutton.Size = new System.Drawing.Size(184, 16);
-			this.nsa_radiobutton.TabIndex = 28;
-			this.nsa_radiobutton.Text = "Gutmann (35 pass)";
-			this.nsa_radiobutton.CheckedChanged += new System.EventHandler(this.nsa_radiobutton_CheckedChanged);
+			this.gutmann_radiobutton.BackColor = System.Drawing.Color.Transparent;
+			this.gutmann_radiobutton.Font = new System.Drawing.Font("Verdana", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.gutmann_radiobutton.ForeColor = System.Drawing.Color.Black;
+			this.gutmann_radiobutton.Location = new System.Drawing.Point(32, 72);
+			this.gutmann_radiobutton.Name = "gutmann_radiobutton";
+			this.gutmann_radiobutton.Size = new System.Drawing.Size(184, 16);
+			this.gutmann_radiobutton.TabIndex = 28;
+			this.gutmann_radiobutton.Text = "Gutmann (35 pass)";
+			this.gutmann_radiobutton.CheckedChanged += new System.EventHandler(this.gutmann_radiobutton_CheckedChanged);
 			// 
 			// dod_radiobutton
 			// 

@@ -272,17 +272,17 @@ namespace CleanMOCache
 				return false;
 			}
 
-			bool GrabeHandle;
-			GrabeHandle = false;
+			bool OtherProcessFound;
+			OtherProcessFound = false;
 			foreach (Process TempProcess in ProcessList)
 			{
 				if (TempProcess.Id != CurrentProcess.Id)
 				{
-					GrabeHandle = true;
+					OtherProcessFound = true;
 					break;
 				}
 			}
-			if (GrabeHandle == false)
+			if (OtherProcessFound == false)
 			{
 				return false;
 			}
@@ -1127,7 +1127,7 @@ namespace CleanMOCache
 					}
 				}
 				// 0 turns wiping off and disables all wiping controls. 1 only ticks the box and
-				// keeps the current scheme. 2 to 4 also pick the scheme: Single, DoD or NSA.
+				// keeps the current scheme. 2 to 4 also pick the scheme: Single, DoD or Gutmann.
 				if (OptionName == "Secure Wiping")
 				{
 					try
@@ -1142,7 +1142,7 @@ namespace CleanMOCache
 						secure_wiping_checkbox.Checked = false;
 						specific_number_radiobutton.Enabled = false;
 						dod_radiobutton.Enabled = false;
-						nsa_radiobutton.Enabled = false;
+						gutmann_radiobutton.Enabled = false;
 						number_of_wipes_numericupdown.Enabled = false;
 						SecureWiping = false;
 					}
@@ -1165,8 +1165,8 @@ namespace CleanMOCache
 					else if (Value == 4)
 					{
 						secure_wiping_checkbox.Checked = true;
-						nsa_radiobutton.Checked = true;
-						SecureWipingScheme = "NSA";
+						gutmann_radiobutton.Checked = true;
+						SecureWipingScheme = "Gutmann";
 					}
 				}
 				if (OptionName == "Stealth Letter") 
@@ -1366,7 +1366,7 @@ namespace CleanMOCache
 
 			// Fills the stealth letter list with A to Z (26 entries) each time this method runs.
 			int Char;
-			for (Char = (int)'A'; Char <= (int)'Z'; Char++)
+			for (Char = 'A'; Char <= 'Z'; Char++)
 			{	
 				stealth_letter_combobox.Items.Add((char)Char);
 			}
@@ -1381,7 +1381,7 @@ namespace CleanMOCache
 		private void SetMozillaCleaningOptions(string Profile)
 		{
 			string SubKey;
-			SubKey = @"Software\PrisaFen\CleanMOCache 1.0\Mozilla\" + Profile + "\\Options";
+			SubKey = ProgramRegistryKey + "\\Mozilla\\" + Profile + "\\Options";
 			RegistryKey QueryOptions;
 			QueryOptions = Registry.CurrentUser.OpenSubKey(SubKey);
 			if (QueryOptions == null)
@@ -1515,7 +1515,7 @@ namespace CleanMOCache
 		private void SetFirefoxCleaningOptions(string Profile)
 		{
 			string SubKey;
-			SubKey = @"Software\PrisaFen\CleanMOCache 1.0\Firefox\" + Profile + "\\Options";
+			SubKey = ProgramRegistryKey + "\\Firefox\\" + Profile + "\\Options";
 			RegistryKey QueryOptions;
 			QueryOptions = Registry.CurrentUser.OpenSubKey(SubKey);
 			if (QueryOptions == null)

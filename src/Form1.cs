@@ -93,7 +93,7 @@ namespace CleanMOCache
 		private System.Windows.Forms.CheckBox secure_wiping_checkbox;
 		private System.Windows.Forms.RadioButton specific_number_radiobutton;
 		private System.Windows.Forms.RadioButton dod_radiobutton;
-		private System.Windows.Forms.RadioButton nsa_radiobutton;
+		private System.Windows.Forms.RadioButton gutmann_radiobutton;
 		private System.Windows.Forms.CheckBox do_not_delete_files_checkbox;
 		private System.Windows.Forms.Label label21;
 		private System.Windows.Forms.Button view_logs_button;
@@ -336,7 +336,7 @@ namespace CleanMOCache
 		/// The array has a fixed size of 1000. Adding a 1001st list view entry through it throws
 		/// IndexOutOfRangeException, so ListViewCount must stay below 1000.
 		/// </summary>
-		private System.Windows.Forms.ListViewItem[] item1	= new ListViewItem[1000];
+		private System.Windows.Forms.ListViewItem[] StatusItems	= new ListViewItem[1000];
 
 		/// <summary>
 		/// Both arrays are fixed at 30000 slots. Any collection step that fills them must stop at
@@ -346,8 +346,8 @@ namespace CleanMOCache
 		private string[] RecursiveDirectories				= new string[30000];
 
 		/// <summary>
-		/// This counter indexes item1. It has to be reset whenever listView1 is cleared, or the
-		/// indexes drift out of step with the list.
+		/// This counter indexes StatusItems. It has to be reset whenever listView1 is cleared, or
+		/// the indexes drift out of step with the list.
 		/// </summary>
 		private int ListViewCount							= 0;
 		private int CleanCount								= 0;
@@ -388,7 +388,6 @@ namespace CleanMOCache
 		StreamWriter sw;
 
 		Random random;
-		EventHandler b;
 
 		public event EventHandler HotKeyPress;
 
@@ -978,7 +977,7 @@ namespace CleanMOCache
 			SecureWiping = secure_wiping_checkbox.Checked;
 			specific_number_radiobutton.Enabled = SecureWiping;
 			dod_radiobutton.Enabled = SecureWiping;
-			nsa_radiobutton.Enabled = SecureWiping;
+			gutmann_radiobutton.Enabled = SecureWiping;
 			number_of_wipes_numericupdown.Enabled = SecureWiping;
 			SaveSecureWiping();
 		}
@@ -1001,18 +1000,18 @@ namespace CleanMOCache
 			}
 		}
 
-		private void nsa_radiobutton_CheckedChanged(object sender, System.EventArgs e)
+		private void gutmann_radiobutton_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (nsa_radiobutton.Checked)
+			if (gutmann_radiobutton.Checked)
 			{
-				SecureWipingScheme = "NSA";
+				SecureWipingScheme = "Gutmann";
 				SaveSecureWiping();
 			}
 		}
 
 		/// <summary>
 		/// "Secure Wiping" as SetCleaningOptions reads it: 0 off, 1 on with no scheme chosen, 2
-		/// Single, 3 DoD, 4 NSA (Gutmann).
+		/// Single, 3 DoD, 4 Gutmann.
 		/// </summary>
 		private void SaveSecureWiping()
 		{
@@ -1032,7 +1031,7 @@ namespace CleanMOCache
 				{
 					Value = 3;
 				}
-				else if (nsa_radiobutton.Checked)
+				else if (gutmann_radiobutton.Checked)
 				{
 					Value = 4;
 				}
@@ -1398,7 +1397,7 @@ namespace CleanMOCache
 		/// Saves the selected profile's options, and the three "Clean Mozilla Items at" boxes as
 		/// the global options SetCleaningOptions reads.
 		/// </summary>
-		private void MozillaOptonChanged(object sender, System.EventArgs e)
+		private void MozillaOptionChanged(object sender, System.EventArgs e)
 		{
 			SaveProfileOptions("Mozilla", MozillaProfile, MozillaOptionBoxes());
 			SaveOption("Clean Mozilla Items at Windows Start", mozilla_windows_start_checkbox.Checked);
@@ -1970,15 +1969,15 @@ namespace CleanMOCache
 
 		/// <summary>
 		/// Adds a row, "Status" then "Cleaning Task", to the Status list and to the log file while
-		/// a run writes one. item1 holds 1000 rows, so the list stops there.
+		/// a run writes one. StatusItems holds 1000 rows, so the list stops there.
 		/// </summary>
 		private void AddStatusRow(string Status, string Task)
 		{
-			if (ListViewCount < item1.Length)
+			if (ListViewCount < StatusItems.Length)
 			{
-				item1[ListViewCount] = new ListViewItem(Status);
-				item1[ListViewCount].SubItems.Add(Task);
-				listView1.Items.Add(item1[ListViewCount]);
+				StatusItems[ListViewCount] = new ListViewItem(Status);
+				StatusItems[ListViewCount].SubItems.Add(Task);
+				listView1.Items.Add(StatusItems[ListViewCount]);
 				ListViewCount++;
 			}
 			if (Status == "Cleaned")
@@ -2333,7 +2332,7 @@ namespace CleanMOCache
 			{
 				Passes = 3;
 			}
-			else if (SecureWipingScheme == "NSA")
+			else if (SecureWipingScheme == "Gutmann")
 			{
 				Passes = 35;
 			}
@@ -2396,7 +2395,7 @@ namespace CleanMOCache
 					Pattern = "FF";
 				}
 			}
-			else if (SecureWipingScheme == "NSA" && Pass >= 4 && Pass < 4 + GutmannPatterns.Length)
+			else if (SecureWipingScheme == "Gutmann" && Pass >= 4 && Pass < 4 + GutmannPatterns.Length)
 			{
 				Pattern = GutmannPatterns[Pass - 4];
 			}

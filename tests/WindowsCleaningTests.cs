@@ -102,7 +102,7 @@ public class WindowsCleaningTests : ProgramTest
 		Assert.Equal(3, Get<ProgressBar>("wiping_progressbar").Value);
 		Assert.Equal("wiped.tmp", Get<TextBox>("filenames_textbox").Text);
 
-		Check("nsa_radiobutton");
+		Check("gutmann_radiobutton");
 		Check("do_not_delete_files_checkbox", false);
 		Click("windows_clean_button");
 		Assert.False(File.Exists(file));
