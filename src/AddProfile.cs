@@ -327,10 +327,9 @@ namespace CleanMOCache {
           DirectoryInfo dirInfo = new DirectoryInfo(profile_path_textbox.Text);
           DirectoryInfo[] subDirs = dirInfo.GetDirectories();
           foreach (DirectoryInfo subDir in subDirs) {
-            DirectoryInfo dirInfo2 = new DirectoryInfo(subDir.FullName);
-            DirectoryInfo[] subDirs2 = dirInfo2.GetDirectories();
+            DirectoryInfo[] subDirs2 = subDir.GetDirectories();
             foreach (DirectoryInfo subDir2 in subDirs2) {
-              results = subDir2.FullName.Split(Convert.ToChar("\\"), '/');
+              results = subDir2.FullName.Split('\\', '/');
               rkeyBrowserProfiles.SetValue(results[results.Length - 2], subDir2.FullName);
               CreateProfile(results[results.Length - 2], subDir2.FullName);
             }

@@ -300,7 +300,7 @@ namespace CleanMOCache
 				try
 				{
 					// The first tab-separated field is taken as the site name.
-					variables = line.Split(Convert.ToChar("\t"));
+					variables = line.Split('\t');
 				}
 				catch
 				{
@@ -508,8 +508,8 @@ namespace CleanMOCache
 		private void firefox_delete_all_cookies_button_Click(object sender, System.EventArgs e)
 		{
 			int max = firefox_save_cookies_listbox.Items.Count;
-			{for(int i = 0; i< max; ++i)
-				firefox_save_cookies_listbox.SetSelected(i, true);}
+			for(int i = 0; i< max; ++i)
+				firefox_save_cookies_listbox.SetSelected(i, true);
 			if(firefox_save_cookies_listbox.SelectedIndex >= 0)
 			{
 				string Key = "Software\\PrisaFen\\CleanMOCache 1.0\\Firefox\\" + Profile + "\\Saved Cookies";

@@ -196,16 +196,16 @@ namespace CleanMOCache
 			}
 
 			ListView.CheckedListViewItemCollection ProfileArray;
-			ProfileArray = (ListView.CheckedListViewItemCollection) profiles_listview.CheckedItems;
+			ProfileArray = profiles_listview.CheckedItems;
 			foreach (ListViewItem LVI in ProfileArray)
 			{
 				// Column 1 holds the profile name, as set in ReadProfiles.
-				string ProfileName = (string) LVI.SubItems[1].Text;
+				string ProfileName = LVI.SubItems[1].Text;
 				// search browser profiles list
 				for (int i = 0; i < profiles_listview.Items.Count; i++)
 				{
 					ListViewItem ExistingLVI = profiles_listview.Items[i];
-					string ExistingLVIProfile = (string) ExistingLVI.SubItems[1].Text;
+					string ExistingLVIProfile = ExistingLVI.SubItems[1].Text;
 					if (ExistingLVIProfile == ProfileName)
 					{
 						profiles_listview.Items.RemoveAt(i);

@@ -279,7 +279,7 @@ namespace CleanMOCache
 
 				try
 				{
-					line_array = line.Split(System.Convert.ToChar("\t"));
+					line_array = line.Split('\t');
 				}
 				catch
 				{
